@@ -9,6 +9,7 @@ public class SpawnTests : SceneTest
     {
         var prefab = new GameObject("Ball");
         Engine.scene.Remove(prefab);
+        prefab.AddComponent<Collider>();
         var spawner = Add<SpawnBall>("Spawner");
         spawner.transform.position = new Vector3(1, 2, 3);
         spawner.transform.eulerAngles = new Vector3(0, 90, 0);
@@ -21,6 +22,7 @@ public class SpawnTests : SceneTest
         Assert.Equal(5, copies.Count);
         Assert.All(copies, copy => Near(new Vector3(1, 0, 0), copy.transform.forward));
         Assert.All(copies, copy => Near(new Vector3(1, 2, 3), copy.transform.position));
+        Assert.All(copies, copy => Assert.Same(copy, copy.GetComponent<Collider>().gameObject));
         Assert.DoesNotContain(prefab, Engine.scene);
     }
 

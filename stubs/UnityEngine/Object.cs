@@ -21,8 +21,6 @@ namespace UnityEngine
             {
                 var clone = (Component)component.MemberwiseClone();
                 clone.gameObject = copy;
-                if (clone is MonoBehaviour script)
-                    script.started = false;
                 copy.components.Add(clone);
             }
             return copy;
