@@ -51,8 +51,9 @@ namespace UnityEngine
         public static void Press(KeyCode key) => Input.down.Add(key);
         public static void Release(KeyCode key) => Input.up.Add(key);
 
-        // Runs one frame: each script's Start once before its first Update, then Update on every
-        // script; then the rigidbodies move, new contacts are reported and destroyed objects leave.
+        // Runs one frame as Unity orders it: each script's Start once before its first Update; the
+        // rigidbodies move and new contacts are reported; Update on every script; destroyed objects
+        // leave.
         public static void Frame(float seconds)
         {
             Time.time += seconds;
@@ -63,10 +64,6 @@ namespace UnityEngine
                 script.started = true;
                 Call(script, "Start");
             }
-            foreach (var script in scripts)
-                Call(script, "Update");
-            Input.down.Clear();
-            Input.up.Clear();
             foreach (var body in scene.Select(o => o.GetComponent<Rigidbody>()).Where(b => b != null))
             {
                 body.velocity += body.force * seconds;
@@ -74,6 +71,10 @@ namespace UnityEngine
                 body.transform.position += body.velocity * seconds;
             }
             Contacts();
+            foreach (var script in scripts)
+                Call(script, "Update");
+            Input.down.Clear();
+            Input.up.Clear();
             scene.RemoveAll(o => o.destroyed);
             touching.RemoveWhere(pair => pair.Item1.destroyed || pair.Item2.destroyed);
         }
