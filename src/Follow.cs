@@ -17,7 +17,7 @@ public class Follow : MonoBehaviour
     {
         // Only the offset's z (along the target's forward) and y (world up) are used; x is
         // ignored. Example: z = -5, y = 2 puts the camera 5 behind and 2 above.
-        transform.position = objTarget.transform.position + v3Pos.z * objTarget.transform.forward + new Vector3(0, 1, 0) * v3Pos.y;
+        transform.position = objTarget.transform.position + v3Pos.z * objTarget.transform.forward + Vector3.up * v3Pos.y;
         transform.rotation = Quaternion.Lerp(transform.rotation, objTarget.transform.rotation, Time.deltaTime * iSmooth);
 	}
 }
