@@ -26,7 +26,7 @@ public class TimeRandom : MonoBehaviour
         {
             genRnd(0, 9, 4);
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < CNum.Length; i++)
             {
                 txtR[i].text = CNum[i].ToString();
             }
