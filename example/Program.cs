@@ -60,8 +60,7 @@ while ((line = Console.ReadLine()) != null)
     }
     else if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
     {
-        for (int i = 0; i < Math.Round(seconds * 60); i++)
-            Engine.Frame(1 / 60f);
+        Engine.Frames(seconds);
         foreach (var o in Engine.scene)
         {
             var shown = o.GetComponent<Text>()?.text ?? o.GetComponent<Image>()?.sprite?.name;

@@ -11,7 +11,7 @@ public class InputTests : SceneTest
         pusher.transform.eulerAngles = new Vector3(0, 90, 0);
 
         Engine.Press(KeyCode.UpArrow);
-        Frames(1);
+        Engine.Frames(1);
 
         Near(new Vector3(0, 0, 1 / 60f), body.velocity, 0.0001f);
     }
@@ -23,20 +23,20 @@ public class InputTests : SceneTest
         var body = car.gameObject.AddComponent<Rigidbody>();
 
         Engine.Press(KeyCode.RightArrow);
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Assert.Equal(0, car.transform.eulerAngles.y, 3);
 
         Engine.Press(KeyCode.UpArrow);
-        Frames(1);
+        Engine.Frames(1);
         Assert.InRange(body.velocity.magnitude, 9, 11);
         Assert.InRange(car.transform.eulerAngles.y, 30, 70);
         Assert.True(body.velocity.x > 0 && car.transform.position.z > 0);
 
         Engine.Release(KeyCode.UpArrow);
         Engine.Release(KeyCode.RightArrow);
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         var heading = car.transform.eulerAngles.y;
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Assert.Equal(heading, car.transform.eulerAngles.y, 3);
         Assert.InRange(body.velocity.magnitude, 9, 11);
     }
@@ -47,16 +47,16 @@ public class InputTests : SceneTest
         var turner = Add<Turn>("Turner");
 
         Engine.Press(KeyCode.RightArrow);
-        Frames(1);
+        Engine.Frames(1);
         Assert.InRange(turner.transform.eulerAngles.y, 9.9, 10.1);
 
         Engine.Release(KeyCode.RightArrow);
         Engine.Press(KeyCode.LeftArrow);
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Assert.InRange(turner.transform.eulerAngles.y, 4.9, 5.1);
 
         Engine.Release(KeyCode.LeftArrow);
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Assert.InRange(turner.transform.eulerAngles.y, 4.9, 5.1);
     }
 
@@ -70,7 +70,7 @@ public class InputTests : SceneTest
         Assert.InRange(tilter.fTilt, -30, -29);
         Near(new Vector3(0, 0, 360 + tilter.fTilt), tilter.transform.eulerAngles, 0.05f);
 
-        Frames(1);
+        Engine.Frames(1);
         Assert.InRange(tilter.fTilt, -12, -10);
 
         Engine.Press(KeyCode.LeftArrow);

@@ -11,12 +11,6 @@ public abstract class SceneTest
 
     protected static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
 
-    protected static void Frames(float seconds)
-    {
-        for (int i = 0; i < System.Math.Round(seconds * 60); i++)
-            Engine.Frame(1 / 60f);
-    }
-
     protected static void Near(Vector3 expected, Vector3 actual, float tolerance = 0.01f) =>
         Assert.True((expected - actual).magnitude < tolerance, $"expected {expected}, was {actual}");
 }

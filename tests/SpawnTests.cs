@@ -16,7 +16,7 @@ public class SpawnTests : SceneTest
         spawner.goBall = prefab;
         spawner.fSpeed = 0.2f;
 
-        Frames(1.05f);
+        Engine.Frames(1.05f);
 
         var copies = Engine.scene.Where(o => o.name == "Ball(Clone)").ToList();
         Assert.Equal(5, copies.Count);
@@ -36,12 +36,12 @@ public class SpawnTests : SceneTest
         var short_ = Add<ball>("Short");
         short_.dist = 0.5;
 
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Near(new Vector3(1, 0, 0), timed.transform.position, 0.05f);
         Assert.Contains(timed.gameObject, Engine.scene);
         Assert.DoesNotContain(short_.gameObject, Engine.scene);
 
-        Frames(0.6f);
+        Engine.Frames(0.6f);
         Assert.DoesNotContain(timed.gameObject, Engine.scene);
     }
 
@@ -55,10 +55,10 @@ public class SpawnTests : SceneTest
         flying.gameObject.AddComponent<Collider>();
         flying.transform.position = new Vector3(0, 0, -3);
 
-        Frames(1.5f);
+        Engine.Frames(1.5f);
         Assert.Equal(2, Engine.scene.Count);
 
-        Frames(1);
+        Engine.Frames(1);
         Assert.Empty(Engine.scene);
     }
 }

@@ -32,7 +32,7 @@ public class UITests : SceneTest
         mover.SA();
         mover.SA();
 
-        Frames(0.75f);
+        Engine.Frames(0.75f);
 
         Assert.InRange(mover.transform.position.x, 0.8, 1.2);
         Assert.Equal(-1, mover.iDir);
@@ -72,19 +72,19 @@ public class UITests : SceneTest
         mover.fSpeed = 4;
 
         mover.RightPress();
-        Frames(1);
+        Engine.Frames(1);
         Assert.InRange(mover.transform.position.x, 2, 2.07);
         Assert.Equal(new[] { 1f, 2f }, new[] { mover.transform.position.y, mover.transform.position.z });
         Lit(mover.btnLeft, mover.btnRight, 0, 1);
 
         mover.StopPress();
         var x = mover.transform.position.x;
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Assert.Equal(x, mover.transform.position.x);
         Lit(mover.btnLeft, mover.btnRight, 0, 0);
 
         mover.LeftPress();
-        Frames(0.25f);
+        Engine.Frames(0.25f);
         Assert.InRange(mover.transform.position.x, 0.9, 1.1);
         Lit(mover.btnLeft, mover.btnRight, 1, 0);
     }
@@ -116,16 +116,16 @@ public class UITests : SceneTest
         dice.txtNum = Add<Text>("Num");
         dice.txtR = Enumerable.Range(0, 4).Select(i => Add<Text>("Digit" + i)).ToArray();
 
-        Frames(1.05f);
+        Engine.Frames(1.05f);
         var digits = dice.txtR.Select(t => int.Parse(t.text)).ToList();
         Assert.Equal(4, digits.Distinct().Count());
         Assert.All(digits, d => Assert.InRange(d, 0, 9));
 
         foreach (var text in dice.txtR)
             text.text = null;
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Assert.All(dice.txtR, t => Assert.Null(t.text));
-        Frames(0.5f);
+        Engine.Frames(0.5f);
         Assert.All(dice.txtR, t => Assert.NotNull(t.text));
     }
 }

@@ -79,6 +79,13 @@ namespace UnityEngine
             touching.RemoveWhere(pair => pair.Item1.destroyed || pair.Item2.destroyed);
         }
 
+        // Runs frames of 1/60 s for that many seconds.
+        public static void Frames(float seconds)
+        {
+            for (int i = 0; i < Math.Round(seconds * 60); i++)
+                Frame(1 / 60f);
+        }
+
         // OnTriggerEnter, once a touch, on both objects; at least one of them must have a Rigidbody.
         static void Contacts()
         {
