@@ -84,7 +84,7 @@ namespace UnityEngine
             {
                 var q = rotation;
                 var f = forward;
-                return new Vector3(Degrees(Math.Asin(Math.Clamp(0 - f.y, -1, 1))), Degrees(Math.Atan2(f.x, f.z)),
+                return new Vector3(Degrees(Math.Asin(Math.Clamp(-f.y, -1, 1))), Degrees(Math.Atan2(f.x, f.z)),
                     Degrees(Math.Atan2(2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z))));
             }
             set => rotation = Quaternion.Euler(value);
